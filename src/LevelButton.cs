@@ -27,7 +27,7 @@ public class LevelButton : MonoBehaviour
         _button = GetComponent<Button>();
         _button.onClick.AddListener(TaskOnClick);
 
-        OpenLevels();
+        OpenLevel();
     }
 
     void TaskOnClick()
@@ -35,7 +35,7 @@ public class LevelButton : MonoBehaviour
        Manager.GoToLevel(AssignedLevel);
     }
 
-    private void OpenLevels()
+    private void OpenLevel()
     {
 
         // Unlocks when the previous level is cleared: with LevelsCleared at 2, levels 1 to 3 open.
